@@ -15,7 +15,7 @@ namespace Microsoft.SmallBasic
         
         private static Microsoft.SmallBasic.Library.Primitive t;
         
-        internal static void _Main()
+        internal static void Main()
         {
             Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
             tt = Microsoft.SmallBasic.Library.File.GetFiles(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\irs-short-assignments\\01_easy_task\\tests")));

@@ -9,8 +9,6 @@ namespace Microsoft.SmallBasic
         
         private static Microsoft.SmallBasic.Library.Primitive tt;
         
-        private static Microsoft.SmallBasic.Library.Primitive ind;
-        
         private static Microsoft.SmallBasic.Library.Primitive i;
         
         private static Microsoft.SmallBasic.Library.Primitive t;
@@ -19,8 +17,6 @@ namespace Microsoft.SmallBasic
         {
             Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
             tt = Microsoft.SmallBasic.Library.File.GetFiles(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\irs-short-assignments\\01_easy_task\\tests")));
-            // ind is set but not read anywhere below.
-            ind = ((Microsoft.SmallBasic.Library.Primitive)(1));
             i = ((Microsoft.SmallBasic.Library.Primitive)(1));
             while (true)
             {

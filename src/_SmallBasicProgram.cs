@@ -7,7 +7,7 @@ namespace Microsoft.SmallBasic
     internal sealed class _SmallBasicProgram
     {
         
-        private static Microsoft.SmallBasic.Library.Primitive tt;
+        private static Microsoft.SmallBasic.Library.Primitive testFiles;
         
         private static Microsoft.SmallBasic.Library.Primitive i;
         
@@ -16,11 +16,11 @@ namespace Microsoft.SmallBasic
         internal static void Main()
         {
             Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.BeginProgram();
-            tt = Microsoft.SmallBasic.Library.File.GetFiles(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\irs-short-assignments\\01_easy_task\\tests")));
+            testFiles = Microsoft.SmallBasic.Library.File.GetFiles(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\irs-short-assignments\\01_easy_task\\tests")));
             i = ((Microsoft.SmallBasic.Library.Primitive)(1));
             while (true)
             {
-                if ((Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((i <= Microsoft.SmallBasic.Library.Array.GetItemCount(tt))) == false))
+                if ((Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((i <= Microsoft.SmallBasic.Library.Array.GetItemCount(testFiles))) == false))
                 {
                     break;
                 }
@@ -32,7 +32,7 @@ namespace Microsoft.SmallBasic
                 {
                     // Takes two characters starting at position 68 of the full path, so the marker
                     // depends on the folder path keeping its exact length.
-                    t = Microsoft.SmallBasic.Library.Text.GetSubText(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(tt, i), ((Microsoft.SmallBasic.Library.Primitive)(68)), ((Microsoft.SmallBasic.Library.Primitive)(2)));
+                    t = Microsoft.SmallBasic.Library.Text.GetSubText(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i), ((Microsoft.SmallBasic.Library.Primitive)(68)), ((Microsoft.SmallBasic.Library.Primitive)(2)));
                     // A one-digit marker is followed by a dot, e.g. "5." becomes "5"; a
                     // two-character marker without a dot is kept whole.
                     if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Text.EndsWith(t, ((Microsoft.SmallBasic.Library.Primitive)("."))))) {
@@ -42,7 +42,7 @@ namespace Microsoft.SmallBasic
                     t = Microsoft.SmallBasic.Library.Text.Append(((Microsoft.SmallBasic.Library.Primitive)(" ")), t);
                     // Output is appended, never overwritten, so running twice adds every entry
                     // again.
-                    Microsoft.SmallBasic.Library.File.AppendContents(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\allotv.txt")), Microsoft.SmallBasic.Library.Text.Append(Microsoft.SmallBasic.Library.File.ReadContents(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(tt, i)), t));
+                    Microsoft.SmallBasic.Library.File.AppendContents(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\allotv.txt")), Microsoft.SmallBasic.Library.Text.Append(Microsoft.SmallBasic.Library.File.ReadContents(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i)), t));
                 }
                 i = (i + ((Microsoft.SmallBasic.Library.Primitive)(1)));
             }

@@ -11,7 +11,7 @@ namespace Microsoft.SmallBasic
         
         private static Microsoft.SmallBasic.Library.Primitive i;
         
-        private static Microsoft.SmallBasic.Library.Primitive t;
+        private static Microsoft.SmallBasic.Library.Primitive testNumber;
         
         internal static void Main()
         {
@@ -32,17 +32,17 @@ namespace Microsoft.SmallBasic
                 {
                     // Takes two characters starting at position 68 of the full path, so the marker
                     // depends on the folder path keeping its exact length.
-                    t = Microsoft.SmallBasic.Library.Text.GetSubText(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i), ((Microsoft.SmallBasic.Library.Primitive)(68)), ((Microsoft.SmallBasic.Library.Primitive)(2)));
+                    testNumber = Microsoft.SmallBasic.Library.Text.GetSubText(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i), ((Microsoft.SmallBasic.Library.Primitive)(68)), ((Microsoft.SmallBasic.Library.Primitive)(2)));
                     // A one-digit marker is followed by a dot, e.g. "5." becomes "5"; a
                     // two-character marker without a dot is kept whole.
-                    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Text.EndsWith(t, ((Microsoft.SmallBasic.Library.Primitive)("."))))) {
-                        t = Microsoft.SmallBasic.Library.Text.GetSubText(t, ((Microsoft.SmallBasic.Library.Primitive)(1)), ((Microsoft.SmallBasic.Library.Primitive)(1)));
+                    if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(Microsoft.SmallBasic.Library.Text.EndsWith(testNumber, ((Microsoft.SmallBasic.Library.Primitive)("."))))) {
+                        testNumber = Microsoft.SmallBasic.Library.Text.GetSubText(testNumber, ((Microsoft.SmallBasic.Library.Primitive)(1)), ((Microsoft.SmallBasic.Library.Primitive)(1)));
                     }
                     // A space separates the file's contents from the marker.
-                    t = Microsoft.SmallBasic.Library.Text.Append(((Microsoft.SmallBasic.Library.Primitive)(" ")), t);
+                    testNumber = Microsoft.SmallBasic.Library.Text.Append(((Microsoft.SmallBasic.Library.Primitive)(" ")), testNumber);
                     // Output is appended, never overwritten, so running twice adds every entry
                     // again.
-                    Microsoft.SmallBasic.Library.File.AppendContents(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\allotv.txt")), Microsoft.SmallBasic.Library.Text.Append(Microsoft.SmallBasic.Library.File.ReadContents(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i)), t));
+                    Microsoft.SmallBasic.Library.File.AppendContents(((Microsoft.SmallBasic.Library.Primitive)("C:\\Users\\student1\\Desktop\\allotv.txt")), Microsoft.SmallBasic.Library.Text.Append(Microsoft.SmallBasic.Library.File.ReadContents(Microsoft.SmallBasic.Library.Primitive.GetArrayValue(testFiles, i)), testNumber));
                 }
                 i = (i + ((Microsoft.SmallBasic.Library.Primitive)(1)));
             }
